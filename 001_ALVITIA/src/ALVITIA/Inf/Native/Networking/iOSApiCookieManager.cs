@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using Foundation;
+
+namespace ALVITIA.Inf.Native.Networking
+{
+    public class iOSApiCookieManager : IApiCookieManager
+    {
+        #region - Private Declarations -
+
+        private readonly String _baseUri;
+
+        #endregion
+
+        #region - Constructor -
+
+        public iOSApiCookieManager(Uri baseUri)
+        {
+            // The base address is turned into a string once, so every lookup compares against this
+            // same text.
+            _baseUri = baseUri.ToString();
+        }
+
+        #endregion
+
+        #region IApiCookieManagerImplementation implementation
+
+        public String this[String name]
+        {
+            get
+            {
+                var cookies = NSHttpCookieStorage.SharedStorage.Cookies;
+                // The match is exact and case-sensitive on both name and domain, and the first
+                // match wins.
+                var cookieFound = cookies.FirstOrDefault(c => c.Name == name && c.Domain == _baseUri);
+                // This returns null when no cookie matches.
+                return cookieFound?.Value;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using ALVITIA.Data.Device;
+using ALVITIA.Log;
+using ALVITIA.Social.Constants.iOS;
+using Foundation;
+using UIKit;
+using WebKit;
+using Xamarin.Forms.Platform.iOS;
+using ALVITIA.Inf.WebViewIntegration.iOS;
+
+namespace ALVITIA.Social.iOS.Renderers
+{
+	/// <summary>
+	/// Adds no behaviour of its own; everything comes from BaseWebViewRenderer.
+	/// </summary>
+	public class SocialWebViewRenderer : BaseWebViewRenderer
+	{
+		public SocialWebViewRenderer()
+		{
+		}
+	}
+}
