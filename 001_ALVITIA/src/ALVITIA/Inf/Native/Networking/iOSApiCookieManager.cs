@@ -16,9 +16,8 @@ namespace ALVITIA.Inf.Native.Networking
 
         public iOSApiCookieManager(Uri baseUri)
         {
-            // The base address is turned into a string once, so every lookup compares against this
-            // same text.
-            _baseUri = baseUri.ToString();
+            // Only the base address's host is kept, since that is what a cookie's domain holds.
+            _baseUri = baseUri.Host;
         }
 
         #endregion

@@ -1,0 +1,21 @@
+using System;
+using ALVITIA.Inf.Native.Networking;
+using Foundation;
+
+namespace Example
+{
+    public static class Program
+    {
+        public static void Main()
+        {
+            // 001: the API's cookies, read by name.
+            var storage = NSHttpCookieStorage.SharedStorage;
+            storage.SetCookie(new NSHttpCookie("session", "abc123", "/", "api.example.com"));
+            storage.SetCookie(new NSHttpCookie("locale", "en-US", "/", "api.example.com"));
+            storage.SetCookie(new NSHttpCookie("session", "other", "/", "other.example.com"));
+            var cookies = new iOSApiCookieManager(new Uri("https://api.example.com/"));
+            Console.WriteLine($"001 cookie session: {cookies["session"] ?? "(none)"}");
+            Console.WriteLine($"001 cookie missing: {cookies["missing"] ?? "(none)"}");
+        }
+    }
+}
