@@ -1,8 +1,11 @@
 using System;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Social.iOS.Renderers;
 using Dorvitro.Hosting.iOS;
 using Foundation;
 using UIKit;
+using WebKit;
+using Xamarin.Forms;
 
 namespace Example
 {
@@ -23,6 +26,15 @@ namespace Example
             var host = new iOSGameHost();
             var shown = ((UINavigationController)host.Window.RootViewController).TopViewController.View;
             Console.WriteLine($"002 window {host.Window.Frame.Size}, key {host.Window.IsKeyWindow}; shown view frame {shown.Frame}");
+
+            // 003: the social web view renderers.
+            var social = new SocialWebViewRenderer();
+            social.SetElement(new WebView { Source = new UrlWebViewSource { Url = "https://social.example.com/feed" } });
+            Console.WriteLine($"003 SocialWebViewRenderer loaded {social.Url.AbsoluteString}");
+            var config = new WKWebViewConfiguration();
+            var media = new MediaPlaybackOverrideSocialWebViewRenderer(config);
+            media.SetElement(new WebView { Source = new UrlWebViewSource { Url = "https://social.example.com/video" } });
+            Console.WriteLine($"003 MediaPlaybackOverrideSocialWebViewRenderer loaded {media.Url.AbsoluteString}, kept its configuration: {media.Configuration == config}");
         }
     }
 }

@@ -1,7 +1,4 @@
-using ALVITIA.Data.Device;
 using ALVITIA.Inf.WebViewIntegration.iOS;
-using ALVITIA.Log;
-using ALVITIA.Social.Constants.iOS;
 using Foundation;
 using UIKit;
 using WebKit;

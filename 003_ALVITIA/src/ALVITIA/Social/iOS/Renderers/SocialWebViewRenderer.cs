@@ -1,6 +1,3 @@
-using ALVITIA.Data.Device;
-using ALVITIA.Log;
-using ALVITIA.Social.Constants.iOS;
 using Foundation;
 using UIKit;
 using WebKit;
