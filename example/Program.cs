@@ -1,6 +1,8 @@
 using System;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Social.iOS.Renderers;
+using ALVITIA.Wallets.WalletSDK.iOS;
+using ALVITIA.Wallets.WalletSDK.iOS.CustomRenderers;
 using Dorvitro.Hosting.iOS;
 using Foundation;
 using UIKit;
@@ -13,6 +15,9 @@ namespace Example
     {
         public static void Main()
         {
+            // The host starts Xamarin.Forms, as an iOS app does before it uses any part.
+            Forms.Init();
+
             // 001: the API's cookies, read by name.
             var storage = NSHttpCookieStorage.SharedStorage;
             storage.SetCookie(new NSHttpCookie("session", "abc123", "/", "api.example.com"));
@@ -35,6 +40,13 @@ namespace Example
             var media = new MediaPlaybackOverrideSocialWebViewRenderer(config);
             media.SetElement(new WebView { Source = new UrlWebViewSource { Url = "https://social.example.com/video" } });
             Console.WriteLine($"003 MediaPlaybackOverrideSocialWebViewRenderer loaded {media.Url.AbsoluteString}, kept its configuration: {media.Configuration == config}");
+
+            // 007: the wallet SDK starts on the main thread, then the popup plugin and the Entry renderer.
+            Wallet.Init();
+            Console.WriteLine($"007 main loop ran {MainLoop.Run()} queued action(s)");
+            Wallet.InitPopup();
+            var entry = (CustomPaymentEntryRenderer)Xamarin.Forms.Platform.iOS.Platform.CreateRenderer(new Entry());
+            Console.WriteLine($"007 Entry rendered by {entry.GetType().Name}: border {entry.Control.BorderStyle}, return key {entry.Control.ReturnKeyType}");
         }
     }
 }
