@@ -1,10 +1,12 @@
 using System;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Ident.DrareBex.iOS;
 using ALVITIA.Social.iOS.Renderers;
 using ALVITIA.Wallets.WalletSDK.iOS;
 using ALVITIA.Wallets.WalletSDK.iOS.CustomRenderers;
 using Dorvitro.Hosting.iOS;
 using Foundation;
+using GCInterface;
 using UIKit;
 using WebKit;
 using Xamarin.Forms;
@@ -40,6 +42,14 @@ namespace Example
             var media = new MediaPlaybackOverrideSocialWebViewRenderer(config);
             media.SetElement(new WebView { Source = new UrlWebViewSource { Url = "https://social.example.com/video" } });
             Console.WriteLine($"003 MediaPlaybackOverrideSocialWebViewRenderer loaded {media.Url.AbsoluteString}, kept its configuration: {media.Configuration == config}");
+
+            // 005: one DrareBex check that runs and is refused by the licence server, one cancelled before the loop runs.
+            var refused = new DrareBexClient("user-1", "Login");
+            refused.GeolocationFailed += (sender, e) => Console.WriteLine($"005 check failed: {e.ErrorCode} {e.ErrorMessage} (retry {e.NeedRetry})");
+            var cancelled = new DrareBexClient("user-2", "Login");
+            cancelled.CancellationEvent += (sender, e) => Console.WriteLine($"005 check cancelled: {e.IsCancelled} ({e.Description})");
+            cancelled.CancelCurrentGeolocation(GCCancelReason.USER_CANCELS, "The user left the page.");
+            MainLoop.Run();
 
             // 007: the wallet SDK starts on the main thread, then the popup plugin and the Entry renderer.
             Wallet.Init();

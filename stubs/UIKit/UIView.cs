@@ -54,8 +54,14 @@ namespace UIKit
         public UIView View { get; set; }
     }
 
+    public class UINavigationBar : UIView
+    {
+    }
+
     public class UINavigationController : UIViewController
     {
+        public UINavigationBar NavigationBar { get; } = new UINavigationBar();
+
         private readonly List<UIViewController> _viewControllers = new List<UIViewController>();
 
         public UIViewController[] ViewControllers => _viewControllers.ToArray();

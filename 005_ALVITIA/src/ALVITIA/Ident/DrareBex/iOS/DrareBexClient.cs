@@ -2,7 +2,7 @@ using System;
 using UIKit;
 using Foundation;
 
-using GCInterface.Form;
+using GCInterface;
 using GCiOSSDKWrapper.Wrappers;
 
 namespace ALVITIA.Ident.DrareBex.iOS
@@ -98,6 +98,22 @@ namespace ALVITIA.Ident.DrareBex.iOS
             // that succeeded from one that did not.
             CancellationEvent?.Invoke(this, new Location.iOS.DrareBexClientGeolocationCancellationEventArgs(isCancelled, description));
         }
+
+        /// <summary>
+        /// Delegate method called when location services of the device are turned off.
+        /// </summary>
+        /// <param name="gpsLocation">
+        /// A <see cref="System.Boolean"/> stating whether GPS location is off.
+        /// </param>
+        /// <param name="wifiAndNetWorkLocation">
+        /// A <see cref="System.Boolean"/> stating whether Wi-Fi and network location is off.
+        /// </param>
+        public bool OnLocationServicesDisabled(bool gpsLocation, bool wifiAndNetWorkLocation)
+        {
+            // The notice is handed on to the handlers, and the client is told it was handled.
+            DeviceConfigEvent?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
         #endregion
 
         /// <summary>
@@ -109,7 +125,7 @@ namespace ALVITIA.Ident.DrareBex.iOS
         /// <param name="detailMessage">
         /// A <see cref="System.String"/> containing a detailed description of geolocation cancellation.
         /// </param>
-        public void CancelCurrentGeolocation(GCInterface.Form.GCCancelReason reason, string detailMessage)
+        public void CancelCurrentGeolocation(GCInterface.GCCancelReason reason, string detailMessage)
         {
             // The call goes explicitly to the base class so it does not recurse into this method,
             // which shares its name and signature.
