@@ -1,6 +1,10 @@
 using System;
 using ALVITIA.Inf.Native.Networking;
+using System.Collections.Generic;
 using ALVITIA.Ident.DrareBex.iOS;
+using ALVITIA.Ident.Location.Enums;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Ident.Location.Models;
 using ALVITIA.Social.iOS.Renderers;
 using ALVITIA.Wallets.WalletSDK.iOS;
 using ALVITIA.Wallets.WalletSDK.iOS.CustomRenderers;
@@ -15,6 +19,15 @@ namespace Example
 {
     public static class Program
     {
+        // The host's analytics: prints each tracked outcome of a location check.
+        private class PrintingTracker : ILocationAnalyticsTracker
+        {
+            public void TrackLocationViewerCompleted(string source, string eventName, string viewer, LocationRequestStatus status, Dictionary<string, string> additionalProperties)
+            {
+                Console.WriteLine($"006 tracked {eventName}: {status}");
+            }
+        }
+
         public static void Main()
         {
             // The host starts Xamarin.Forms, as an iOS app does before it uses any part.
@@ -50,6 +63,18 @@ namespace Example
             cancelled.CancellationEvent += (sender, e) => Console.WriteLine($"005 check cancelled: {e.IsCancelled} ({e.Description})");
             cancelled.CancelCurrentGeolocation(GCCancelReason.USER_CANCELS, "The user left the page.");
             MainLoop.Run();
+
+            // 006: a licensed geolocation check for a geofence.
+            var geoLocation = new ALVITIA.Ident.Location.iOS.GeoLocationClient { LocationAnalyticsTracker = new PrintingTracker() };
+            geoLocation.SetGeoLocationClient("example-licence");
+            var check = geoLocation.RequestGeoLocationAsync(new Geofence
+            {
+                Reason = "Login",
+                Boundary = { (-75.6, 39.7), (-73.9, 39.7), (-73.9, 41.4), (-75.6, 41.4) }
+            });
+            MainLoop.Run();
+            var outcome = check.Result;
+            Console.WriteLine($"006 check ended: {outcome.Exception?.Message}");
 
             // 007: the wallet SDK starts on the main thread, then the popup plugin and the Entry renderer.
             Wallet.Init();

@@ -15,6 +15,7 @@ namespace ALVITIA.Ident.Location.iOS
         #region --- Private members ---
 
         private ILocationAnalyticsTracker _locationAnalyticsTracker;
+        private GeoLocationClient _geoLocationClient;
 
         #endregion
 
@@ -30,6 +31,7 @@ namespace ALVITIA.Ident.Location.iOS
             // Each new instance subscribes its handlers to the shared Client events, so every
             // construction adds another set of handlers to the same client.
             _locationAnalyticsTracker = locationAnalyticsTracker;
+            _geoLocationClient = geoLocationClient;
            
             // Add event listeners
             geoLocationClient.Client.DidGetPosition += OnGeoLocationAvailable;
@@ -49,12 +51,12 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="e">Geolocation availability info.</param>
         public void OnGeoLocationAvailable(object sender, GeolocationAvailableEventArgs e)
         {
-            // The sender must be the GeoLocationClient that raised the event. Any other sender
-            // makes this cast throw.
-            GeoLocationClient geoLocationClient = (GeoLocationClient)sender;
+            // The SDK's own client is the sender, so the results go to the GeoLocationClient this
+            // delegate was made for.
+            GeoLocationClient geoLocationClient = _geoLocationClient;
 
             // Get whether the client is mock enabled.
-            bool isMockingEnabled = ((GeoLocationClient)sender).IsMockingLocationsEnabled;
+            bool isMockingEnabled = _geoLocationClient.IsMockingLocationsEnabled;
 
             // Risk codes from the SDK's native list are mapped into this library's RiskCode values
             // before they are handed back.
@@ -115,12 +117,12 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="error">A GeolocationFailedEventArgs object.</param>
         public void OnGeoLocationFailed(object sender, GeolocationFailedEventArgs error)
         {
-            // The same sender contract applies here; the cast throws for a non-client sender.
-            GeoLocationClient geoLocationClient = (GeoLocationClient)sender;
+            // Results go to the GeoLocationClient this delegate was made for.
+            GeoLocationClient geoLocationClient = _geoLocationClient;
 
             var args = new LocationUpdateReceivedArgs()
             {
-                IsMockLocationDetected = ((GeoLocationClient)sender).IsMockingLocationsEnabled,
+                IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
                 Exception = error.GcException,
                 RiskCodes = new List<RiskCode>()
             };
@@ -158,12 +160,12 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="e">A GeolocationStopedArgs object.</param>
         public void OnStoppedUpdating(object sender, DrareBexClientStopUpdatingEventArgs e)
         {
-            // The stop event also requires the GeoLocationClient as sender.
-            var geoLocationClient = (GeoLocationClient)sender;
+            // The stop also goes to the GeoLocationClient this delegate was made for.
+            var geoLocationClient = _geoLocationClient;
 
             var args = new LocationUpdateReceivedArgs()
             {
-                IsMockLocationDetected = ((GeoLocationClient)sender).IsMockingLocationsEnabled,
+                IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
                 Exception = e.GcException,
                 RiskCodes = new List<RiskCode>()
             };
@@ -221,8 +223,8 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="e">A DrareBexClientGeolocationCancellationEventArgs object.</param>
         public void OnCancellation(object sender, DrareBexClientGeolocationCancellationEventArgs e)
         {
-            // The cancellation sender must likewise be the GeoLocationClient.
-            GeoLocationClient geoLocationClient = (GeoLocationClient)sender;
+            // The cancellation likewise goes to the GeoLocationClient this delegate was made for.
+            GeoLocationClient geoLocationClient = _geoLocationClient;
 
             // The SDK response code is converted through int, so both enums must keep the same
             // numeric values for each code.
@@ -238,7 +240,7 @@ namespace ALVITIA.Ident.Location.iOS
                 case ServerResponseCode.PerimeterCheckFailed:
                     geoLocationClient.SetResult(new LocationUpdateReceivedArgs
                     {
-                        IsMockLocationDetected = ((GeoLocationClient)sender).IsMockingLocationsEnabled,
+                        IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
                         Commentary = e.Result.Commentary,
                         MediumDegradeReason = e.Result.MediumDegradeReason,
                         ResponseCode = code
@@ -249,7 +251,7 @@ namespace ALVITIA.Ident.Location.iOS
                 case ServerResponseCode.ReferenceApiError:
                     geoLocationClient.SetResult(new LocationUpdateReceivedArgs
                     {
-                        IsMockLocationDetected = ((GeoLocationClient)sender).IsMockingLocationsEnabled,
+                        IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
                         Commentary = e.Result.Commentary,
                         MediumDegradeReason = e.Result.MediumDegradeReason,
                         ResponseCode = code,
@@ -267,7 +269,7 @@ namespace ALVITIA.Ident.Location.iOS
             // Track location canceled event
             var additionalProperties = new Dictionary<string, string>()
             {
-                { "IsMockLocationDetected", ((GeoLocationClient)sender).IsMockingLocationsEnabled.ToString() },
+                { "IsMockLocationDetected", _geoLocationClient.IsMockingLocationsEnabled.ToString() },
                 { "Commentary", e.Result.Commentary },
                 { "MediumDegradeReason", e.Result.MediumDegradeReason },
                 { "ResponseCode", code.ToString() }

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using ALVITIA.Ident.DrareBex;
 using ALVITIA.Ident.Location.Enums;
 using ALVITIA.Ident.Location.Models;
-using ObjCRuntime;
 
 namespace ALVITIA.Ident.Location.iOS
 {

@@ -1,0 +1,9 @@
+namespace ALVITIA.Ident.Location.Enums
+{
+    public enum LocationRequestStatus
+    {
+        LocationFound,
+        OutsideOfGeofence,
+        LocationNotFound
+    }
+}
