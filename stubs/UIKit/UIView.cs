@@ -64,8 +64,6 @@ namespace UIKit
 
         private readonly List<UIViewController> _viewControllers = new List<UIViewController>();
 
-        public UIViewController[] ViewControllers => _viewControllers.ToArray();
-
         public UIViewController TopViewController => _viewControllers.Count == 0 ? null : _viewControllers[^1];
 
         public void PushViewController(UIViewController viewController, bool animated)
