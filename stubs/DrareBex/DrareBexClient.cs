@@ -52,11 +52,11 @@ namespace ALVITIA.Ident.DrareBex
     {
         public static GCManager SharedInstance { get; } = new GCManager();
 
-        public GCConfiguration Configuration { get; private set; }
+        private GCConfiguration _configuration;
 
         public void InitiateGCSDKConfiguration(GCConfiguration configuration)
         {
-            Configuration = configuration;
+            _configuration = configuration;
         }
     }
 
