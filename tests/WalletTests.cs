@@ -10,27 +10,23 @@ namespace Tests
     public class WalletTests
     {
         [Fact]
-        public void InitReportsInitializedBeforeTheWalletIsMadeOnTheMainThread()
+        public void InitReportsInitializedOnceTheWalletIsMadeOnTheMainThread()
         {
             Forms.Init();
-            var before = DKWallet.Current;
-            var raised = false;
-            void OnInitialized(object sender, System.EventArgs e)
-            {
-                raised = true;
-                Assert.Same(before, DKWallet.Current);
-            }
+            DKWallet made = null;
+            void OnInitialized(object sender, System.EventArgs e) => made = DKWallet.Current;
             Wallet.OnInitialized += OnInitialized;
+            var before = DKWallet.Current;
 
             Wallet.Init();
+            var raisedEarly = made != null;
+            MainLoop.Run();
             Wallet.OnInitialized -= OnInitialized;
 
-            Assert.True(raised);
+            Assert.False(raisedEarly);
             Assert.True(Wallet.IsInitialized);
-            Assert.Same(before, DKWallet.Current);
-            MainLoop.Run();
-            Assert.NotNull(DKWallet.Current);
-            Assert.NotSame(before, DKWallet.Current);
+            Assert.NotNull(made);
+            Assert.NotSame(before, made);
         }
 
         [Fact]

@@ -17,12 +17,15 @@ namespace ALVITIA.Wallets.WalletSDK.iOS
         /// </summary>
         public static void Init()
         {
-            // The wallet is created later on the main thread, so IsInitialized and OnInitialized
-            // can fire before the constructor has run.
-            Device.BeginInvokeOnMainThread(() => _ = new DKWallet());
-            IsInitialized = true;
-            // Listeners get a null sender and null args.
-            OnInitialized?.Invoke(null, null);
+            // The wallet is created later on the main thread, and is reported initialized only once
+            // the constructor has run.
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                _ = new DKWallet();
+                IsInitialized = true;
+                // Listeners get a null sender and null args.
+                OnInitialized?.Invoke(null, null);
+            });
         }
         /// <summary>
         /// Inits popup. Popup renders on top of any other page.
