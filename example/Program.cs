@@ -24,7 +24,7 @@ namespace Example
         {
             public void TrackLocationViewerCompleted(string source, string eventName, string viewer, LocationRequestStatus status, Dictionary<string, string> additionalProperties)
             {
-                Console.WriteLine($"006 tracked {eventName}: {status}");
+                Console.WriteLine($"Geolocation tracked {eventName}: {status}");
             }
         }
 
@@ -33,38 +33,38 @@ namespace Example
             // The host starts Xamarin.Forms, as an iOS app does before it uses any part.
             Forms.Init();
 
-            // 001: the API's cookies, read by name.
+            // ALVITIA.Inf.Native: the API's cookies, read by name.
             var storage = NSHttpCookieStorage.SharedStorage;
             storage.SetCookie(new NSHttpCookie("session", "abc123", "/", "api.example.com"));
             storage.SetCookie(new NSHttpCookie("locale", "en-US", "/", "api.example.com"));
             storage.SetCookie(new NSHttpCookie("session", "other", "/", "other.example.com"));
             var cookies = new iOSApiCookieManager(new Uri("https://api.example.com/"));
-            Console.WriteLine($"001 cookie session: {cookies["session"] ?? "(none)"}");
-            Console.WriteLine($"001 cookie missing: {cookies["missing"] ?? "(none)"}");
+            Console.WriteLine($"Cookie session: {cookies["session"] ?? "(none)"}");
+            Console.WriteLine($"Cookie missing: {cookies["missing"] ?? "(none)"}");
 
-            // 002: the game host's own window and the OpenGL view it shows.
+            // Dorvitro.Hosting.iOS: the game host's own window and the OpenGL view it shows.
             var host = new iOSGameHost();
             var shown = ((UINavigationController)host.Window.RootViewController).TopViewController.View;
-            Console.WriteLine($"002 window {host.Window.Frame.Size}, key {host.Window.IsKeyWindow}; shown view frame {shown.Frame}");
+            Console.WriteLine($"Game host window {host.Window.Frame.Size}, key {host.Window.IsKeyWindow}; shown view frame {shown.Frame}");
 
-            // 003: the social web view renderers.
+            // ALVITIA.Social.iOS: the social web view renderers.
             var social = new SocialWebViewRenderer();
             social.SetElement(new WebView { Source = new UrlWebViewSource { Url = "https://social.example.com/feed" } });
-            Console.WriteLine($"003 SocialWebViewRenderer loaded {social.Url.AbsoluteString}");
+            Console.WriteLine($"SocialWebViewRenderer loaded {social.Url.AbsoluteString}");
             var config = new WKWebViewConfiguration();
             var media = new MediaPlaybackOverrideSocialWebViewRenderer(config);
             media.SetElement(new WebView { Source = new UrlWebViewSource { Url = "https://social.example.com/video" } });
-            Console.WriteLine($"003 MediaPlaybackOverrideSocialWebViewRenderer loaded {media.Url.AbsoluteString}, kept its configuration: {media.Configuration == config}");
+            Console.WriteLine($"MediaPlaybackOverrideSocialWebViewRenderer loaded {media.Url.AbsoluteString}, kept its configuration: {media.Configuration == config}");
 
-            // 005: one DrareBex check that runs and is refused by the licence server, one cancelled before the loop runs.
+            // ALVITIA.Ident.DrareBex.iOS: one DrareBex check that runs and is refused by the licence server, one cancelled before the loop runs.
             var refused = new DrareBexClient("user-1", "Login");
-            refused.GeolocationFailed += (sender, e) => Console.WriteLine($"005 check failed: {e.ErrorCode} {e.ErrorMessage} (retry {e.NeedRetry})");
+            refused.GeolocationFailed += (sender, e) => Console.WriteLine($"DrareBex check failed: {e.ErrorCode} {e.ErrorMessage} (retry {e.NeedRetry})");
             var cancelled = new DrareBexClient("user-2", "Login");
-            cancelled.CancellationEvent += (sender, e) => Console.WriteLine($"005 check cancelled: {e.IsCancelled} ({e.Description})");
+            cancelled.CancellationEvent += (sender, e) => Console.WriteLine($"DrareBex check cancelled: {e.IsCancelled} ({e.Description})");
             cancelled.CancelCurrentGeolocation(GCCancelReason.USER_CANCELS, "The user left the page.");
             MainLoop.Run();
 
-            // 006: a licensed geolocation check for a geofence.
+            // ALVITIA.Ident.Location.iOS: a licensed geolocation check for a geofence.
             var geoLocation = new ALVITIA.Ident.Location.iOS.GeoLocationClient { LocationAnalyticsTracker = new PrintingTracker() };
             geoLocation.SetGeoLocationClient("example-licence");
             var check = geoLocation.RequestGeoLocationAsync(new Geofence
@@ -74,14 +74,14 @@ namespace Example
             });
             MainLoop.Run();
             var outcome = check.Result;
-            Console.WriteLine($"006 check ended: {outcome.Exception?.Message}");
+            Console.WriteLine($"Geolocation check ended: {outcome.Exception?.Message}");
 
-            // 007: the wallet SDK starts on the main thread, then the popup plugin and the Entry renderer.
+            // ALVITIA.Wallets.WalletSDK.iOS: the wallet SDK starts on the main thread, then the popup plugin and the Entry renderer.
             Wallet.Init();
-            Console.WriteLine($"007 main loop ran {MainLoop.Run()} queued action(s)");
+            Console.WriteLine($"Wallet: main loop ran {MainLoop.Run()} queued action(s)");
             Wallet.InitPopup();
             var entry = (CustomPaymentEntryRenderer)Xamarin.Forms.Platform.iOS.Platform.CreateRenderer(new Entry());
-            Console.WriteLine($"007 Entry rendered by {entry.GetType().Name}: border {entry.Control.BorderStyle}, return key {entry.Control.ReturnKeyType}");
+            Console.WriteLine($"Entry rendered by {entry.GetType().Name}: border {entry.Control.BorderStyle}, return key {entry.Control.ReturnKeyType}");
         }
     }
 }
