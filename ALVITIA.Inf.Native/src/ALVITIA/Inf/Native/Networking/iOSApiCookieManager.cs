@@ -8,7 +8,7 @@ namespace ALVITIA.Inf.Native.Networking
     {
         #region - Private Declarations -
 
-        private readonly String _baseUri;
+        private readonly String _baseHost;
 
         #endregion
 
@@ -17,12 +17,12 @@ namespace ALVITIA.Inf.Native.Networking
         public iOSApiCookieManager(Uri baseUri)
         {
             // Only the base address's host is kept, since that is what a cookie's domain holds.
-            _baseUri = baseUri.Host;
+            _baseHost = baseUri.Host;
         }
 
         #endregion
 
-        #region IApiCookieManagerImplementation implementation
+        #region IApiCookieManager implementation
 
         public String this[String name]
         {
@@ -31,7 +31,7 @@ namespace ALVITIA.Inf.Native.Networking
                 var cookies = NSHttpCookieStorage.SharedStorage.Cookies;
                 // The match is exact and case-sensitive on both name and domain, and the first
                 // match wins.
-                var cookieFound = cookies.FirstOrDefault(c => c.Name == name && c.Domain == _baseUri);
+                var cookieFound = cookies.FirstOrDefault(c => c.Name == name && c.Domain == _baseHost);
                 // This returns null when no cookie matches.
                 return cookieFound?.Value;
             }
