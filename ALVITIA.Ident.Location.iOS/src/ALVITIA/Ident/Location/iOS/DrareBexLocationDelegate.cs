@@ -51,10 +51,6 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="e">Geolocation availability info.</param>
         public void OnGeoLocationAvailable(object sender, GeolocationAvailableEventArgs e)
         {
-            // The SDK's own client is the sender, so the results go to the GeoLocationClient this
-            // delegate was made for.
-            GeoLocationClient geoLocationClient = _geoLocationClient;
-
             // Get whether the client is mock enabled.
             bool isMockingEnabled = _geoLocationClient.IsMockingLocationsEnabled;
 
@@ -62,7 +58,7 @@ namespace ALVITIA.Ident.Location.iOS
             // before they are handed back.
             List<RiskCode> mappedRiskCodes = RiskCodeConverter.ConvertRiskCodes(e.GcResult.RiskCodes.AllObjects);
 
-            // ResponseCode is converted through int like the cancellation path, so the SDK and
+            // ResponseCode is converted by its number like the cancellation path, so the SDK and
             // ServerResponseCode numbering must stay aligned.
             var locationUpdateEventArgs = new LocationUpdateReceivedArgs()
             {
@@ -71,19 +67,19 @@ namespace ALVITIA.Ident.Location.iOS
                 Latitude = e.GcResult.Latitude,
                 Longitude = e.GcResult.Longitude,
                 MediumDegradeReason = e.GcResult.MediumDegradeReason,
-                ResponseCode = (ServerResponseCode)(int)e.GcResult.ResponseCode,
+                ResponseCode = (ServerResponseCode)e.GcResult.ResponseCode,
                 RiskCodes = mappedRiskCodes
             };
 
             // SetResult goes through TrySetResult, so only the first call completes the pending
             // request. The outside-geofence outcome is not part of these args. It shows up only in
             // the analytics status below.
-            geoLocationClient.SetResult(locationUpdateEventArgs);
+            _geoLocationClient.SetResult(locationUpdateEventArgs);
             
             // A null Geofence skips the area check, so the position counts as inside.
             // IsWithinGeofence takes longitude before latitude, the reverse of the order used
             // elsewhere here.
-            bool isDeviceOutsideGeofence = (geoLocationClient.Geofence != null && !geoLocationClient.Geofence.IsWithinGeofence(e.GcResult.Longitude, e.GcResult.Latitude));
+            bool isDeviceOutsideGeofence = (_geoLocationClient.Geofence != null && !_geoLocationClient.Geofence.IsWithinGeofence(e.GcResult.Longitude, e.GcResult.Latitude));
             
             // The status starts as found and is downgraded only by a failed geofence check. It
             // feeds analytics, not the returned args.
@@ -94,7 +90,7 @@ namespace ALVITIA.Ident.Location.iOS
                 Console.WriteLine("Location is outside of geofence.");
                 status = LocationRequestStatus.OutsideOfGeofence;
                 // need to send back `results` object
-                geoLocationClient.SetResult(locationUpdateEventArgs);
+                _geoLocationClient.SetResult(locationUpdateEventArgs);
             }
 
 
@@ -103,7 +99,7 @@ namespace ALVITIA.Ident.Location.iOS
             {
                 { "IsMockLocationDetected", isMockingEnabled.ToString() },
                 { "IsDeviceOutsideGeofence", isDeviceOutsideGeofence.ToString() },
-                { "ResponseCode", ((ServerResponseCode)(int)e.GcResult.ResponseCode).ToString() },
+                { "ResponseCode", ((ServerResponseCode)e.GcResult.ResponseCode).ToString() },
             };
             // Analytics are recorded for every position, whether or not the request was already
             // completed.
@@ -117,9 +113,6 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="error">A GeolocationFailedEventArgs object.</param>
         public void OnGeoLocationFailed(object sender, GeolocationFailedEventArgs error)
         {
-            // Results go to the GeoLocationClient this delegate was made for.
-            GeoLocationClient geoLocationClient = _geoLocationClient;
-
             var args = new LocationUpdateReceivedArgs()
             {
                 IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
@@ -133,7 +126,7 @@ namespace ALVITIA.Ident.Location.iOS
             {
                 case GeolocationError.InProgress:
                 case GeolocationError.ComplyKitEventBusy:
-                    geoLocationClient.SetResult(args);
+                    _geoLocationClient.SetResult(args);
                     break;
                 default:
                     // Ignored geolocation error will come back as a kCLErrorDomain Code.Unknown
@@ -160,9 +153,6 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="e">A GeolocationStopedArgs object.</param>
         public void OnStoppedUpdating(object sender, DrareBexClientStopUpdatingEventArgs e)
         {
-            // The stop also goes to the GeoLocationClient this delegate was made for.
-            var geoLocationClient = _geoLocationClient;
-
             var args = new LocationUpdateReceivedArgs()
             {
                 IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
@@ -176,10 +166,10 @@ namespace ALVITIA.Ident.Location.iOS
             {
                 case GeolocationError.DeniedLocationPermission:
                     args.IsLocationAccessRequired = true;
-                    geoLocationClient.SetResult(args);
+                    _geoLocationClient.SetResult(args);
                     break;
                 default:
-                    geoLocationClient.SetResult(args);
+                    _geoLocationClient.SetResult(args);
                     break;
             }
 
@@ -223,12 +213,9 @@ namespace ALVITIA.Ident.Location.iOS
         /// <param name="e">A DrareBexClientGeolocationCancellationEventArgs object.</param>
         public void OnCancellation(object sender, DrareBexClientGeolocationCancellationEventArgs e)
         {
-            // The cancellation likewise goes to the GeoLocationClient this delegate was made for.
-            GeoLocationClient geoLocationClient = _geoLocationClient;
-
-            // The SDK response code is converted through int, so both enums must keep the same
+            // The SDK response code is converted by its number, so both enums must keep the same
             // numeric values for each code.
-            var code = (ServerResponseCode)(int)e.Result.ResponseCode;
+            var code = (ServerResponseCode)e.Result.ResponseCode;
 
             switch (code)
             {
@@ -238,7 +225,7 @@ namespace ALVITIA.Ident.Location.iOS
                 case ServerResponseCode.ForteMismatch:
                 case ServerResponseCode.RuleViolation:
                 case ServerResponseCode.PerimeterCheckFailed:
-                    geoLocationClient.SetResult(new LocationUpdateReceivedArgs
+                    _geoLocationClient.SetResult(new LocationUpdateReceivedArgs
                     {
                         IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
                         Commentary = e.Result.Commentary,
@@ -249,7 +236,7 @@ namespace ALVITIA.Ident.Location.iOS
                 // ReferenceApiError keeps the server commentary but returns an empty risk-code
                 // list rather than the default.
                 case ServerResponseCode.ReferenceApiError:
-                    geoLocationClient.SetResult(new LocationUpdateReceivedArgs
+                    _geoLocationClient.SetResult(new LocationUpdateReceivedArgs
                     {
                         IsMockLocationDetected = _geoLocationClient.IsMockingLocationsEnabled,
                         Commentary = e.Result.Commentary,

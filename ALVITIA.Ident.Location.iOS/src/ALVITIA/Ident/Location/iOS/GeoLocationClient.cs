@@ -42,7 +42,7 @@ namespace ALVITIA.Ident.Location.iOS
             // Set the Reason
             Client.SetGcReasonTo(Geofence.Reason);
 
-            var locationDelegate = new DrareBexLocationDelegate(this, _locationAnalyticsTracker);
+            _ = new DrareBexLocationDelegate(this, _locationAnalyticsTracker);
 
             try
             {
