@@ -22,7 +22,7 @@ public class iOSGameHost : CCGameHost
 
         Window.MakeKeyAndVisible();
 
-        (Window.RootViewController as UINavigationController)!.PushViewController(new UIViewController() { View = OpenGLView }, animated: true);
+        (Window.RootViewController as UINavigationController).PushViewController(new UIViewController() { View = OpenGLView }, animated: true);
 
         var contentSize = Window.Frame.Size;
         // Sizes come from the window frame, truncated to whole points.

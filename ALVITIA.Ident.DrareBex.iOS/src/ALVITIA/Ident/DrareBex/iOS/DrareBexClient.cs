@@ -31,7 +31,7 @@ namespace ALVITIA.Ident.DrareBex.iOS
         /// <param name="geoLocationReason">
         /// A <see cref="System.String"/> representing the reason of why the geolocation is requested.
         /// </param>
-        public DrareBexClient(string UserId, string GeoLocationReason) : base ((new UINavigationController()).NavigationBar)
+        public DrareBexClient(string UserId, string GeoLocationReason) : base(new UINavigationController().NavigationBar)
         {
             // The check starts from within the constructor, so a caller can only attach handlers
             // after that call returns.
